@@ -58,7 +58,7 @@ namespace xMaxGui
             string ClientJson = ClientAPI.ReadClientJson(ClientPath);
             ClientAPI.clientPath = ClientAPI.GetClientPath(ClientJson);
             LogRecord.WriteInfo("- ClientAPI - ClientPath:" + ClientAPI.clientPath);
-            string ClientServer = ClientAPI.GetClientServer(ClientJson);
+            ClientAPI.clientServer = ClientAPI.GetClientServer(ClientJson);
             // GetOnline
             try
             {
