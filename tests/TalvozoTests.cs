@@ -29,7 +29,7 @@ public class TalvozoTests
         using (Farm farm = new Farm())
         {
             JObject user = SignIn();
-            Assert.EndsWith("talvozo.exe", ClientAPI.clientPath);
+            Assert.EndsWith("/talvozo", ClientAPI.clientPath);
             Assert.Equal("http://127.0.0.1:" + farm.Port + "/farm", (string)user["talvozo"]);
             string job = "{\"taskId\":\"task-01\",\"software\":\"3ds Max 2020\",\"id\":\"" + Guid.NewGuid() + "\"}";
             ClientAPI.SubmitJobToClient(job);

@@ -46,7 +46,7 @@ sealed class Farm : IDisposable
         string clientJson = ClientAPI.CheckClientJsonPath();
         if (File.Exists(clientJson))
             File.Delete(clientJson);
-        ProcessStartInfo info = new ProcessStartInfo(Path.Combine(TestHelp.Dir, "talvozo.exe"), "port=" + Port + " " + string.Join(" ", settings))
+        ProcessStartInfo info = new ProcessStartInfo(Path.Combine(TestHelp.Dir, "talvozo"), "port=" + Port + " " + string.Join(" ", settings))
         {
             UseShellExecute = false,
             RedirectStandardOutput = true,

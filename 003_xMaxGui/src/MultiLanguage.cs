@@ -10,8 +10,8 @@ using System.Windows.Forms;
 /// </summary>
 public class MultiLanguage
 {
-    //默认的程序语言
-    public static string DefaultLanguage = "zh-CN";
+    //默认的程序语言（上次保存的设置，初始为 zh-CN）
+    public static string DefaultLanguage = xMaxGui.Properties.Settings.Default.DefaultLanguage;
 
     /// <summary>
     /// 设置当前语言

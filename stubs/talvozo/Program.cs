@@ -28,7 +28,7 @@ static class Program
         // As the real client does when it runs.
         string clientJson = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "talvozo", "client.json");
         Directory.CreateDirectory(Path.GetDirectoryName(clientJson));
-        File.WriteAllText(clientJson, JsonConvert.SerializeObject(new { mainexe = Path.Combine(home, "talvozo.exe"), local = address + "/client" }));
+        File.WriteAllText(clientJson, JsonConvert.SerializeObject(new { mainexe = Path.Combine(home, "talvozo"), local = address + "/client" }));
         Console.WriteLine("talvozo stand-in listening on " + address + ", client.json: " + clientJson);
 
         while (true)
@@ -90,7 +90,7 @@ static class Program
         if (path == "/client/job/submit")
         {
             Console.WriteLine("job received: " + body);
-            File.AppendAllText(Path.Combine(home, "jobs.txt"), body + Environment.NewLine, Encoding.UTF8);
+            File.AppendAllText(Path.Combine(home, "jobs.txt"), body + Environment.NewLine);
             return Reply(new JObject { ["code"] = 200, ["msg"] = "job received" });
         }
         // The farm server answers only the signed-in user's session.

@@ -123,9 +123,8 @@ namespace xMaxGui
                 if (it.ToString() == av)
                     break;
             }
-            // i reaches Count-1 both when nothing matched and when the match is the last item, so
-            // the last format is never preselected from ext. An empty list leaves i at -1.
-            if (i == -1 || i == ComboBoxFormat.Items.Count - 1)
+            // With no match, or an empty list (i stays -1), the first format is preselected.
+            if (i == -1 || ComboBoxFormat.Items[i].ToString() != av)
                 ComboBoxFormat.SelectedIndex = 0;
             else
                 ComboBoxFormat.SelectedIndex = i;
