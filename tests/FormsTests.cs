@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -33,6 +34,11 @@ public class FormsTests : IDisposable
     static T Field<T>(object form, string name)
     {
         return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    static void Call(object form, string name, params object[] args)
+    {
+        form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
     }
 
     static string[] Items(ComboBox box)
@@ -90,7 +96,7 @@ public class FormsTests : IDisposable
             {
                 ProjectWin win = new ProjectWin();
                 win.Show();
-                Assert.Equal(new[] { "建筑动画", "Product shots" }, Items(Field<ComboBox>(win, "taskGroupsComBox")));
+                Assert.Equal(new[] { "建筑动画", "Product shots", "Stills" }, Items(Field<ComboBox>(win, "taskGroupsComBox")));
                 Assert.Equal(new[] { "3ds Max 2018  vray 3.7  forestpack 6.1  " }, Items(Field<ComboBox>(win, "softwareCb")));
                 Assert.Equal(new[] { "CPU 32核 128G", "CPU 64核 256G" }, Items(Field<ComboBox>(win, "MachineCb")));
                 Field<ComboBox>(win, "taskGroupsComBox").SelectedIndex = 1;
@@ -104,14 +110,49 @@ public class FormsTests : IDisposable
                 win.Show();
                 Assert.False(Field<ComboBox>(win, "softwareCb").Visible);
                 Assert.True(AnalyzerInfo.useFilePlugin);
+                Assert.True(Field<Button>(win, "MichineTypeBtn").Visible);
+                Assert.Equal("CPU", Field<Button>(win, "MichineTypeBtn").Text);
                 Field<ComboBox>(win, "taskGroupsComBox").SelectedIndex = 1;
                 Assert.Equal("CPU", Field<Button>(win, "MichineTypeBtn").Text);
                 Assert.Equal(new[] { "CPU 16核 64G" }, Items(Field<ComboBox>(win, "MachineCb")));
                 Field<Button>(win, "MichineTypeBtn").PerformClick();
                 Assert.Equal(new[] { "GPU RTX 3090" }, Items(Field<ComboBox>(win, "MachineCb")));
-                win.Close();
+                Assert.Empty(messages);
+                // A group with no machines of the toggled type says so and ends the dialog.
+                Field<ComboBox>(win, "taskGroupsComBox").SelectedIndex = 2;
+                Field<Button>(win, "MichineTypeBtn").PerformClick();
+                Assert.True(win.IsDisposed);
             });
-        Assert.Empty(messages);
+        Assert.Equal(new[] { MultiLanguage.GetString("noMachines", "zh-CN") }, messages);
+    }
+
+    [Fact]
+    public void ProjectWinInsideMaxTakesMachinesAndGpuOfTheChosenEnvSet()
+    {
+        string scene = Path.Combine(TestHelp.NewFolder(), "sample_scene.max");
+        File.Copy(Path.Combine(TestHelp.Dir, "sample_scene.max"), scene);
+        Environment.SetEnvironmentVariable("MAX_SCENE", scene);
+        SubmitToClientInfo.subJobInfo.plugins = new List<PluginsItem>();
+        using (new Farm())
+            OnUi(() =>
+            {
+                ProjectWin win = new ProjectWin();
+                win.Show();
+                ComboBox software = Field<ComboBox>(win, "softwareCb");
+                Assert.Equal(new[] { "3ds Max 2020  vray 4.1  ", "3ds Max 2020  vray 5.0  " }, Items(software));
+                software.SelectedIndex = 1;
+                Assert.Equal(new[] { "GPU RTX 4090 x2" }, Items(Field<ComboBox>(win, "MachineCb")));
+                software.SelectedIndex = 0;
+                // The scene analysis that submit opens is closed, as a user would.
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 500 };
+                closer.Tick += (s, e) => Application.OpenForms.OfType<Analyzer>().ToList().ForEach(a => a.Close());
+                closer.Start();
+                Field<Button>(win, "ButtonSubmit").PerformClick();
+                closer.Stop();
+                Assert.Equal(0, SubmitToClientInfo.subJobInfo.gpu);
+                Assert.Equal(301, SubmitToClientInfo.subJobInfo.resourceId);
+                Assert.Equal(1304, SubmitToClientInfo.subJobInfo.softwareId);
+            });
     }
 
     [Fact]
@@ -164,8 +205,23 @@ public class FormsTests : IDisposable
             Assert.Equal("beauty", Field<TextBox>(form, "TextBoxFileName").Text);
             Assert.Equal("0,50,100", AnalyzerInfo.maxData.model.parts[0].keyFrames);
             Assert.Equal("添加到当前贴图", Field<ComboBox>(form, "VRGiSettingCB").Text);
+            // An emptied rate box is restored, and a frame step of 0 is refused.
+            Field<TextBox>(form, "VRGIRate2").Text = "2";
+            Field<TextBox>(form, "VRGIRate1").Text = "";
+            Call(form, "Ratio1_Validating", form, new CancelEventArgs());
+            Assert.Equal("1:4", Field<TextBox>(form, "VRGIRate1").Text + ":" + Field<TextBox>(form, "VRGIRate2").Text);
+            Field<TextBox>(form, "GlobalFrames").Text = "1-10:0";
+            CancelEventArgs frames = new CancelEventArgs();
+            Call(form, "GlobalFrameEditBox_Validating", form, frames);
+            Assert.True(frames.Cancel);
+            Field<TextBox>(form, "GlobalFrames").Text = "0-100";
+            // Shared GI with no path says so.
+            Field<ComboBox>(form, "VRGiSettingCB").SelectedIndex = 7;
+            Field<Button>(form, "ButtonSubmit").PerformClick();
             form.Close();
         });
+        Assert.Equal(new[] { MultiLanguage.GetString("frameMessageBox", "zh-CN"), MultiLanguage.GetString("noGiPath", "zh-CN") }, messages);
+        messages.Clear();
 
         string scene = Path.Combine(TestHelp.NewFolder(), "sample_scene.max");
         File.Copy(Path.Combine(TestHelp.Dir, "sample_scene.max"), scene);
@@ -178,18 +234,27 @@ public class FormsTests : IDisposable
                 Assert.True(MaxScriptOption.inMax);
                 AnalyzerInfo.maxData = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
                 SubmitToClientInfo.subJobInfo.plugins = new List<PluginsItem>();
+                AnalyzerInfo.pluginsInfile.pluginsInFile.Add(new PluginsInFileItem { name = "Forest Pack", version = "6.1" });
                 FormBack form = new FormBack();
                 form.Show();
                 Assert.Equal("PNG", Field<ComboBox>(form, "ComboBoxFormat").SelectedItem);
-                Field<Button>(form, "ButtonSubmit").PerformClick();
+                // Submitting with no output name saves no backup; the retry saves one.
                 string backup = scene.Replace(".max", "-xbackup1.max");
+                Field<TextBox>(form, "TextBoxFileName").Text = "<请输入内容>";
+                Field<Button>(form, "ButtonSubmit").PerformClick();
+                Assert.False(File.Exists(backup));
+                Field<TextBox>(form, "TextBoxFileName").Text = "room";
+                Field<Button>(form, "ButtonSubmit").PerformClick();
                 Assert.True(File.Exists(backup));
+                Assert.False(File.Exists(scene.Replace(".max", "-xbackup2.max")));
+                Assert.Contains("\"name\": \"Forest Pack\"", farm.Jobs);
+                Assert.Contains("\"version\": \"6.1\"", farm.Jobs);
                 Assert.Contains("\"scenePath\": \"" + backup + "\"", farm.Jobs);
                 Assert.Contains("\"ext\": \"room.PNG\"", farm.Jobs);
                 Assert.Contains("\"keyFrames\": \"0,50,100\"", farm.Jobs);
                 win.Close();
             });
-        Assert.Equal(new[] { MultiLanguage.GetString("submitok", "zh-CN") }, messages);
+        Assert.Equal(new[] { MultiLanguage.GetString("inputExt", "zh-CN"), MultiLanguage.GetString("submitok", "zh-CN") }, messages);
     }
 
     [Fact]
@@ -202,6 +267,7 @@ public class FormsTests : IDisposable
                 win.Show();
                 SubmitToClientInfo.subJobInfo.softwareId = 1302;
                 AnalyzerInfo.pluginsInfile = JosnConvert.DeserializeJsonToObjectss<PluginsInFile>(Example.TestPluginExample);
+                AnalyzerInfo.pluginsInfile.pluginsInFile.Add(new PluginsInFileItem { name = "Phoenix FD", version = "4.0" });
                 xMaxGui.PluginForm.PluginForm form = new xMaxGui.PluginForm.PluginForm();
                 form.Show();
                 Assert.Equal(new[] { "vray", "forestpack" }, Items(Field<ComboBox>(form, "PluginCB")));
@@ -210,7 +276,7 @@ public class FormsTests : IDisposable
                 origin.SelectedIndex = 0;
                 Field<Button>(form, "addBtn").PerformClick();
                 Field<Button>(form, "ButtonClose").PerformClick();
-                Assert.Equal(new[] { "forestpack 6.1", "vray 4.1" }, AnalyzerInfo.pluginsInfile.pluginsInFile.Select(p => p.name + " " + p.version));
+                Assert.Equal(new[] { "forestpack|6.1", "Phoenix FD|4.0", "vray|4.1" }, AnalyzerInfo.pluginsInfile.pluginsInFile.Select(p => p.name + "|" + p.version));
                 win.Close();
             });
     }
@@ -225,6 +291,13 @@ public class FormsTests : IDisposable
         OnUi(() =>
         {
             Analyzer analyzer = new Analyzer();
+            // Separators in a menu, at the top and in a drop-down, are passed over.
+            MenuStrip menu = new MenuStrip { Name = "menu" };
+            ToolStripMenuItem file = new ToolStripMenuItem { Name = "file" };
+            file.DropDownItems.Add(new ToolStripSeparator());
+            menu.Items.Add(file);
+            menu.Items.Add(new ToolStripSeparator());
+            analyzer.Controls.Add(menu);
             MultiLanguage.LoadLanguage(analyzer, typeof(Analyzer));
             Assert.Equal("Scene analysis", Field<Label>(analyzer, "head").Text);
             Assert.Equal("Continue", Field<Button>(analyzer, "ButtonSubmit").Text);

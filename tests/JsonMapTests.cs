@@ -12,6 +12,9 @@ public class JsonMapTests
         job.jobValue("status:1");
         job.jobValue("files:a.jpg|b.jpg|a.jpg");
         job.jobValue("part:Cam01|Cam01|1920|1080|1-10|1");
+        // An 'x' in a path or name is no separator.
+        job.jobValue("files:D:\\max\\box.max");
+        job.jobValue("part:Box|Cam_x1|800|600|1-10|1");
         job.jobValue("msg:10001|missing|缺少");
         job.jobValue("giMode:2");
         job.jobValue("no colon here");
@@ -20,9 +23,11 @@ public class JsonMapTests
         JObject data = JObject.Parse(json);
         Assert.Equal("C:\\场景\\room.max", (string)data["model"]["scenePath"]);
         Assert.Equal(1, (int)data["status"]);
-        Assert.Equal(new[] { "a.jpg", "b.jpg" }, data["files"].ToObject<string[]>());
+        Assert.Equal(new[] { "a.jpg", "b.jpg", "D:\\max\\box.max" }, data["files"].ToObject<string[]>());
         Assert.Equal("缺少", (string)data["msg"][0]["cn"]);
         Assert.Equal(1080, (int)data["model"]["parts"][0]["height"]);
+        Assert.Equal("Cam_x1", (string)data["model"]["parts"][1]["cameras"][0]);
+        Assert.Equal(800, (int)data["model"]["parts"][1]["width"]);
         Assert.Equal("2", (string)data["model"]["custom"]["giMode"]);
         Assert.Null(data["model"]["custom"]["giPath"]);
     }

@@ -39,6 +39,7 @@ public class LogAndFramesTests
         Assert.Equal(new object[] { 1, 2, 3, 2 }, ProcessMaxData.caculateFrames("1-3,2").ToArray());
         Assert.Empty(ProcessMaxData.caculateFrames("10-1"));
         Assert.Throws<FormatException>(() => ProcessMaxData.caculateFrames("-5"));
+        Assert.Throws<FormatException>(() => ProcessMaxData.caculateFrames("1-10:0"));
     }
 
     [Fact]

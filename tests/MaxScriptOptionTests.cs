@@ -39,7 +39,19 @@ public class MaxScriptOptionTests : IDisposable
     public void AnalyzerInfoIsTheClientScriptsJsonMapAnalysis()
     {
         ClientAPI.clientPath = Path.Combine(TestHelp.Dir, "talvozo.exe");
-        DataFormMax data = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
+        TextWriter stdout = Console.Out;
+        StringWriter commands = new StringWriter();
+        Console.SetOut(commands);
+        DataFormMax data;
+        try
+        {
+            data = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
+        }
+        finally
+        {
+            Console.SetOut(stdout);
+        }
+        Assert.Contains("global clientPath=@\"" + Path.GetDirectoryName(ClientAPI.clientPath) + "\";", commands.ToString());
         Assert.Equal(1, data.status);
         Assert.Equal(10001, data.msg[0].code);
         Assert.Equal(scene, data.model.scenePath);

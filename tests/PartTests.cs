@@ -70,5 +70,6 @@ public class PartTests
         Assert.Equal(folder + "/Maps/Wood.JPG", find(typed));
         Assert.Equal(folder + "/Maps/NEW.JPG", find(typed.Replace("WOOD", "NEW")));
         Assert.Equal(folder + "/Maps/Wood.JPG", find(typed.Replace("/", "\\")));
+        Assert.Equal("//server/share/room.max", find("\\\\server\\share\\room.max"));
     }
 }

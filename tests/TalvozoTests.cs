@@ -54,7 +54,7 @@ public class TalvozoTests
             Assert.Equal(1302, TalvozoAPI.GetSoftwareInfos().data.data.Single(s => s.key == "3ds Max 2018").value);
             TaskGroup groups = TalvozoAPI.GetGroups();
             Assert.Equal(200, groups.code);
-            Assert.Equal(new[] { "建筑动画", "Product shots" }, groups.data.data.Select(g => g.name));
+            Assert.Equal(new[] { "建筑动画", "Product shots", "Stills" }, groups.data.data.Select(g => g.name));
             Assert.Equal(new[] { "2", "5" }, TalvozoAPI.GetGroupInfos("task-01").data.data.Select(g => g.softId));
             EnvrionSets sets = TalvozoAPI.GetEnvrionSets("env-21");
             Assert.Equal("4.1", sets.data.data.Single().child.Single().pluginVersionName);

@@ -46,6 +46,7 @@ sealed class Farm : IDisposable
         string clientJson = ClientAPI.CheckClientJsonPath();
         if (File.Exists(clientJson))
             File.Delete(clientJson);
+        File.Delete(Path.Combine(TestHelp.Dir, "jobs.txt"));
         ProcessStartInfo info = new ProcessStartInfo(Path.Combine(TestHelp.Dir, "talvozo"), "port=" + Port + " " + string.Join(" ", settings))
         {
             UseShellExecute = false,

@@ -48,8 +48,9 @@ internal class TalvozoConvertPath
     {
         DateTime dt1 = DateTime.Now;
         // Backslashes become slashes and doubled slashes are collapsed, so a leading "\\\\server"
-        // turns into a single slash and the UNC form is rebuilt below.
+        // turns into a single slash; the UNC form is rebuilt below and kept in the result.
         filepath = filepath.Replace("\\", "/");
+        string unc = filepath.StartsWith("//") ? "/" : "";
         filepath = filepath.Replace("//", "/");
 
         List<string> pt = new List<string>();
@@ -102,7 +103,7 @@ internal class TalvozoConvertPath
             }
         }
 
-        string return_path = string.Join("/", pt.ToArray());
+        string return_path = unc + string.Join("/", pt.ToArray());
         DateTime dt2 = DateTime.Now;
         TimeSpan ts = dt2.Subtract(dt1);
         // Milliseconds is only the millisecond component of the span, not its total.

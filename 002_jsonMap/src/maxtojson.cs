@@ -57,11 +57,11 @@ namespace jsonMap
                     case "files"://文件名字符、
                         if (inputValue != "")
                         { 
-                            // Every '|' and every 'x' is a separator, so "a|b|xc" gives "a", "b",
-                            // "c". Empty pieces are skipped and duplicates within this one call
-                            // are dropped. Entries from earlier calls are not checked, so the same
-                            // file can be added twice.
-                            string[] strArra = inputValue.Split('|','x','|');
+                            // Every '|' is a separator, so "a|b||c" gives "a", "b", "c". Empty
+                            // pieces are skipped and duplicates within this one call are dropped.
+                            // Entries from earlier calls are not checked, so the same file can be
+                            // added twice.
+                            string[] strArra = inputValue.Split('|');
                             List <string>chList= new List<string>();
                             for (int i = 0; i <= strArra.Length - 1; i++)
                             {
@@ -97,7 +97,7 @@ namespace jsonMap
                     case "envVars":
                         if (inputValue != "")
                         {
-                            string[] strArr = inputValue.Split('|','x', '|');
+                            string[] strArr = inputValue.Split('|');
                             List<string> chList = new List<string>();
                             for (int i = 0; i <= strArr.Length - 1; i++)
                             {
@@ -121,7 +121,7 @@ namespace jsonMap
                             // part, camera, width, height, frames, selected. With fewer fields, or
                             // a width, height or selected that is not an integer, an exception is
                             // raised before the Add at the end, and no part is stored.
-                            string[] strArra = inputValue.Split('|','x', '|');
+                            string[] strArra = inputValue.Split('|');
                             List<string> chList = new List<string>();
                             for (int i = 0; i <= strArra.Length - 1; i++)
                             {
@@ -152,7 +152,7 @@ namespace jsonMap
                             // This needs at least three non-empty fields: an integer code, then
                             // the en text, then the cn text. Otherwise the exception is caught and
                             // no message is added.
-                            string[] strArray = inputValue.Split('|','x', '|');
+                            string[] strArray = inputValue.Split('|');
                             List<string> chList = new List<string>();
                             for (int i = 0; i <= strArray.Length - 1; i++)
                             {

@@ -86,9 +86,9 @@ getMaxReleaseAsString();";
 
         string scriptText = System.IO.File.ReadAllText(talvozoConfigPath + "\\scripts\\maxPlugin\\maxMainPlugin.ms"); 
 
-        // The path is inserted without quotes, so MAXScript receives it as bare text rather than a
-        // string literal.
-        string pathCommand = "global clientPath="+ talvozoConfigPath + ";";
+        // The path goes in as an @ verbatim string literal, as in saveMaxFile, so its backslashes
+        // stay single.
+        string pathCommand = "global clientPath=@\""+ talvozoConfigPath + "\";";
         logger.LogRecord.WriteInfo("- MaxScriptOption - getMaxAnalyzer Script:" + pathCommand);
         MaxscriptSDK.ExecuteMaxscriptCommand(pathCommand);
 

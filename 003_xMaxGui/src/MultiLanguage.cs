@@ -61,11 +61,11 @@ public class MultiLanguage
             MenuStrip menuStrip = (MenuStrip)control;
             if (menuStrip.Items.Count > 0)
             {
-                // Every top item is cast to ToolStripMenuItem; a separator or other item type in
-                // the strip throws InvalidCastException.
-                foreach (ToolStripMenuItem item in menuStrip.Items)
+                // A separator or other item type in the strip is not a ToolStripMenuItem, so it is
+                // passed on as null and skipped.
+                foreach (ToolStripItem item in menuStrip.Items)
                 {
-                    Loading(item, resources);
+                    Loading(item as ToolStripMenuItem, resources);
                 }
 
             }
@@ -92,11 +92,10 @@ public class MultiLanguage
             ToolStripMenuItem toolStriptItem = (ToolStripMenuItem)item;
             if (toolStriptItem.DropDownItems.Count > 0)
             {
-                // Same cast rule as the top level: a separator in a drop-down throws
-                // InvalidCastException.
-                foreach (ToolStripMenuItem item2 in toolStriptItem.DropDownItems)
+                // As at the top level, a separator in a drop-down is skipped.
+                foreach (ToolStripItem item2 in toolStriptItem.DropDownItems)
                 {
-                    Loading(item2, resources);
+                    Loading(item2 as ToolStripMenuItem, resources);
                 }
             }
         }

@@ -20,9 +20,10 @@ public static class ProcessMaxData {
                 if (f.Contains(":")) {
                     string[] threeArray = f.Split(':');
                     string front = threeArray[0];
-                    // A step of zero never advances the loop, and a negative step never ends it;
-                    // only steps of 1 or more finish.
+                    // Only steps of 1 or more advance the loop; a zero or negative step throws
+                    // FormatException like any other bad part.
                     int frameBy = int.Parse(threeArray[1]);
+                    if (frameBy < 1) throw new FormatException("frame step must be 1 or more: " + f);
                     string[] twoArray = front.Split('-');
                     int startFrame = int.Parse(twoArray[0]);
                     int endFrame = int.Parse(twoArray[1]);

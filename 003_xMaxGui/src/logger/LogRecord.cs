@@ -137,19 +137,19 @@
                  fs.Close();//关闭
                  finfo = new FileInfo(sFilePath);
              }
-             // The writer is not in a using block, so if a write throws, the file handle stays
-             // open until finalisation.
-             StreamWriter writer = new StreamWriter(sFilePath, true);
-
-             writer.WriteLine("当前时间：" + DateTime.Now.ToString());
-             writer.WriteLine("异常信息：" + ex.Message);
-             writer.WriteLine("异常对象：" + ex.Source);
-             // An exception that was never thrown has a null StackTrace, and Trim then throws
-             // here.
-             writer.WriteLine("调用堆栈：\n" + ex.StackTrace.Trim());
-             writer.WriteLine("触发方法：" + ex.TargetSite);
-             writer.WriteLine();
-             writer.Close();
+             // The using block closes the file even when a write throws.
+             using (StreamWriter writer = new StreamWriter(sFilePath, true))
+             {
+                 writer.WriteLine("当前时间：" + DateTime.Now.ToString());
+                 writer.WriteLine("异常信息：" + ex.Message);
+                 writer.WriteLine("异常对象：" + ex.Source);
+                 // An exception that was never thrown has a null StackTrace, and Trim then throws
+                 // here.
+                 writer.WriteLine("调用堆栈：\n" + ex.StackTrace.Trim());
+                 writer.WriteLine("触发方法：" + ex.TargetSite);
+                 writer.WriteLine();
+                 writer.Close();
+             }
          }
      }
  }

@@ -46,6 +46,9 @@ namespace xMaxGui
         /// </summary>
         private static PluginFormTALVOZO pluginFormTALVOZO = new PluginFormTALVOZO();
 
+        // One font for every coloured header, so redraws make no new font handles.
+        private static Font selectionFont = new Font(FontFamily.GenericMonospace, 10f, FontStyle.Bold);
+
         public Analyzer()
         {
             InitializeComponent();
@@ -300,7 +303,6 @@ namespace xMaxGui
                 int start = (int)indexArray[i];
                 this.richTextBox1.Select(start, str.Length);
                 this.richTextBox1.SelectionColor = color;
-                Font selectionFont = new Font(FontFamily.GenericMonospace, 10f, FontStyle.Bold);
                 this.richTextBox1.SelectionFont = selectionFont;
             }
         }

@@ -353,11 +353,11 @@ namespace xMaxGui
 
                 string str = e.FormattedValue.ToString();
                 // Accepted frame shapes are "7", "100-200", "1,5,9", "1,5,9-20" (a range only at
-                // the end), and "1-100:2" (a step, frames column only).
+                // the end), and "1-100:2" (a step of 1 or more, frames column only).
                 Regex reg1 = new Regex(@"^\d+-?\d+$");
                 Regex reg2 = new Regex(@"^\d+?(,\d+)+$");
                 Regex reg3 = new Regex(@"^\d+?(,\d+)+-\d+$");
-                Regex reg4 = new Regex(@"^\d+-?\d+:\d+$");
+                Regex reg4 = new Regex(@"^\d+-?\d+:0*[1-9]\d*$");
                 Regex reg5 = new Regex(@"^\d+$");
                 if (reg1.IsMatch(str.ToString(), 0))
                     e.Cancel = false;
@@ -594,7 +594,7 @@ namespace xMaxGui
             Regex reg1 = new Regex(@"^\d+-?\d+$");
             Regex reg2 = new Regex(@"^\d+?(,\d+)+$");
             Regex reg3 = new Regex(@"^\d+?(,\d+)+-\d+$");
-            Regex reg4 = new Regex(@"^\d+-?\d+:\d+$");
+            Regex reg4 = new Regex(@"^\d+-?\d+:0*[1-9]\d*$");
             Regex reg5 = new Regex(@"^\d+$");
             if (reg1.IsMatch(str.ToString(), 0))
                 e.Cancel = false;
@@ -618,11 +618,11 @@ namespace xMaxGui
 
         private void Ratio1_Validating(object sender, CancelEventArgs e)
         {
-            // Shared by both rate boxes. Both must hold integers. If the first exceeds the second,
-            // both reset to 1:4.
-            int ratio1 = int.Parse(VRGIRate1.Text);
-            int ratio2 = int.Parse(VRGIRate2.Text);
-            if (ratio1 > ratio2)
+            // Shared by both rate boxes. If either is empty, the second is 0, or the first exceeds
+            // the second, both reset to 1:4.
+            int ratio1;
+            int ratio2;
+            if (!int.TryParse(VRGIRate1.Text, out ratio1) || !int.TryParse(VRGIRate2.Text, out ratio2) || ratio2 == 0 || ratio1 > ratio2)
             {
                 e.Cancel = false;
                 VRGIRate1.Text = "1";
@@ -803,6 +803,8 @@ namespace xMaxGui
                 {
                     CellEdit = (DataGridViewTextBoxEditingControl)e.Control;
                     CellEdit.SelectAll();
+                    // The grid reuses its editing control, so the handler is removed before it is added.
+                    CellEdit.KeyPress -= new KeyPressEventHandler(Cells_KeyPress);
                     CellEdit.KeyPress += new KeyPressEventHandler(Cells_KeyPress);
                 }
             }
@@ -924,6 +926,12 @@ namespace xMaxGui
             // TrueValue.
             if (willSelServerToRender > 0)
             {
+                // output添加空验证，在保存备份场景和添加文件之前
+                if (TextBoxFileName.Text == "<Please Input Content>" || TextBoxFileName.Text == "<请输入内容>")
+                {
+                    MessageBox.Show(MultiLanguage.GetString("inputExt", MultiLanguage.DefaultLanguage));
+                    return;
+                }
                 SubmitToClientInfo.subJobInfo.modelParameters = parts;
                 // Custom is recreated on each submit so GI settings from an earlier attempt are
                 // not carried into this job.
@@ -955,14 +963,12 @@ namespace xMaxGui
                     {
                         int needLoad = 0;
                         // bruteForce method to find vrmap files and add them to parts, and get the count of needed group to load
-                        string dirPath = System.IO.Path.GetDirectoryName(GIPathtextBox.Text);
+                        string dirPath = GIPathtextBox.Text == "" ? "" : System.IO.Path.GetDirectoryName(GIPathtextBox.Text);
                         string basename = System.IO.Path.GetFileName(GIPathtextBox.Text);
                         Regex reg = new Regex(@"\d");
                         string pattern = reg.Replace(basename, "");
-                        System.IO.DirectoryInfo TheFolder = new System.IO.DirectoryInfo(dirPath);
-
-                        // 遍历目录下的文件
-                        System.IO.FileInfo[] fileInfoArray = TheFolder.GetFiles();
+                        // 遍历目录下的文件；路径为空或目录不存在时没有文件，下面提示光子路径不正确
+                        System.IO.FileInfo[] fileInfoArray = Directory.Exists(dirPath) ? new System.IO.DirectoryInfo(dirPath).GetFiles() : new System.IO.FileInfo[0];
                         foreach (System.IO.FileInfo NextFile in fileInfoArray) //遍历文件
                         {
                             string fileToBeTested = reg.Replace(NextFile.Name, "");
@@ -1058,12 +1064,11 @@ namespace xMaxGui
                     foreach (string pluginAndVersion in Plugin_ListBox.Items)
                     {
                         PluginsItem item = new PluginsItem();
-                        // Each list item must be "name version" with a single space. Names
-                        // containing spaces split wrongly, and an item without a space makes
-                        // slice[1] throw.
-                        string[] slice = pluginAndVersion.Split(' ');
-                        item.name = slice[0];
-                        item.version = slice[1];
+                        // Each list item is "name version": the last space splits them, so a
+                        // name may hold spaces. An item without a space throws.
+                        int space = pluginAndVersion.LastIndexOf(' ');
+                        item.name = pluginAndVersion.Substring(0, space);
+                        item.version = pluginAndVersion.Substring(space + 1);
                         // When several entries share the name, the last one decides clientVersion.
                         foreach (PluginsItemToTalvozo i in AnalyzerInfo.PluginInfiles.pluginsInFile)
                         {
@@ -1110,9 +1115,9 @@ namespace xMaxGui
                     foreach (string pluginAndVersion in Plugin_ListBox.Items)
                     {
                         PluginsItem item = new PluginsItem();
-                        string[] slice = pluginAndVersion.Split(' ');
-                        item.name = slice[0];
-                        item.version = slice[1];
+                        int space = pluginAndVersion.LastIndexOf(' ');
+                        item.name = pluginAndVersion.Substring(0, space);
+                        item.version = pluginAndVersion.Substring(space + 1);
                         focusPlugins.Add(item);
                     }
 
@@ -1235,12 +1240,6 @@ namespace xMaxGui
                 SubmitToClientInfo.subJobInfo.custom.front_photonRatioB = int.Parse(VRGIRate2.Text);
                 // 用户手动设置的材质
                 SubmitToClientInfo.subJobInfo.files = maxData.files;
-                // output添加空验证
-                if (TextBoxFileName.Text == "<Please Input Content>" || TextBoxFileName.Text == "<请输入内容>")
-                {
-                    MessageBox.Show(MultiLanguage.GetString("inputExt", MultiLanguage.DefaultLanguage));
-                    return;
-                }
                 // The output name is the text box plus the format item, for example "beauty" and
                 // "PNG" give "beauty.PNG".
                 SubmitToClientInfo.subJobInfo.ext = TextBoxFileName.Text + "." + ComboBoxFormat.Items[ComboBoxFormat.SelectedIndex].ToString();
@@ -1414,6 +1413,7 @@ namespace xMaxGui
             PluginForm.PluginForm plugin = new PluginForm.PluginForm();
 
             plugin.ShowDialog(this);
+            plugin.Dispose();
             // Reloads the list after the plugin dialog closes so edits made there show here.
             initPluginParams();
         }

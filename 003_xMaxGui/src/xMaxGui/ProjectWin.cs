@@ -165,11 +165,11 @@ namespace xMaxGui
                     softwareCb.Visible = true;
                     software.Visible = true;
                     AnalyzerInfo.useFilePlugin = false;
-                    // Runs setUpSoftware again because the run fired by SelectedIndex = 0 happened
-                    // before useFilePlugin and the visibility were set; softwareCb must be visible
-                    // first for env sets to be listed.
-                    setUpSoftware();
                 }
+                // Runs setUpSoftware again in both modes because the run fired by SelectedIndex = 0
+                // happened before useFilePlugin and the visibility were set; softwareCb must be
+                // visible first for env sets to be listed.
+                setUpSoftware();
                 // 获取优先模式 end
             }
             else
@@ -359,11 +359,11 @@ namespace xMaxGui
                                 }
                             }
                         }
-                        else
+                        else if (softwareCb.Items.Contains(softVersionName))
                         {
-                            // Each env set for another version adds the type "0" machines again;
-                            // the name check stops duplicates, and machineInfo keeps only the last
-                            // list fetched.
+                            // Env sets of other versions offer the type "0" machines only when none
+                            // matches this version (the plain version name is listed); the name
+                            // check stops duplicates.
                             machineInfo = TalvozoAPI.GetMachines("0", GroupID);
                             foreach (var machine in machineInfo.data.data)
                             {
@@ -467,11 +467,13 @@ namespace xMaxGui
                 LogRecord.WriteInfo("try to use client Plugins.");
                 AnalyzerInfo.useFilePlugin = false;
                 // 获取gpu type
+                int gpuIndex = -1;
                 foreach (var item in envSets.data.data)
                 {
-                    if (item.softVersionName.ToString().ToLower() == softVersionName.ToLower())
+                    if (item.softVersionName.ToString().ToLower() == softVersionName.ToLower() && ++gpuIndex == softwareCb.SelectedIndex)
                     {
-                        // The last matching env set sets gpu, whichever entry is selected.
+                        // The selected env set, counted among the matches as softwareCb lists
+                        // them, sets gpu.
                         SubmitToClientInfo.subJobInfo.gpu = item.gpu;
                     }
 
@@ -625,7 +627,14 @@ namespace xMaxGui
                 }
 
             }
-            // With no machines returned this assignment throws.
+            // No machines of this type ends the dialog, as in softwareCb_SelectedValueChanged.
+            if (MachineCb.Items.Count == 0)
+            {
+                MessageBox.Show(MultiLanguage.GetString("noMachines", MultiLanguage.DefaultLanguage));
+                this.Close();
+                this.Dispose();
+                return;
+            }
             MachineCb.SelectedIndex = 0;
         }
         private void MichineTypeBtn_Click(object sender, EventArgs e)

@@ -91,12 +91,12 @@ namespace xMaxGui.PluginForm
 
             List<PluginsInFileItem> pluginsInFile = new List<PluginsInFileItem>();
             foreach (var item in selectedPlugin.Items){
-                // Each entry is "name version" split on one space, e.g. "Foo 1.2" gives name "Foo"
-                // and version "1.2".
-                var text = item.ToString().Split(' ');
+                // Each entry is "name version" split on its last space, e.g. "Forest Pack 6.1" gives
+                // name "Forest Pack" and version "6.1".
+                var text = item.ToString();
                 var pluginsInFileItem = new PluginsInFileItem();
-                pluginsInFileItem.name = text[0];
-                pluginsInFileItem.version = text[1];
+                pluginsInFileItem.name = text.Substring(0, text.LastIndexOf(' '));
+                pluginsInFileItem.version = text.Substring(text.LastIndexOf(' ') + 1);
                 pluginsInFile.Add(pluginsInFileItem);   
             }
 
@@ -123,13 +123,13 @@ namespace xMaxGui.PluginForm
             if (OriginPlugin.SelectedIndex != -1)
             {
                 string plugin = OriginPlugin.SelectedItem.ToString();
-                string name = plugin.Split(' ')[0];
+                string name = plugin.Substring(0, plugin.LastIndexOf(' '));
                 bool replace = false;
                 foreach (var pluginSelected in selectedPlugin.Items)
                 {
-                     // Only the name part is compared, so picking another version of a selected
-                     // plugin swaps the two between the lists.
-                     string prename  = pluginSelected.ToString().Split(' ')[0];
+                     // Only the name part (before the last space) is compared, so picking another
+                     // version of a selected plugin swaps the two between the lists.
+                     string prename  = pluginSelected.ToString().Substring(0, pluginSelected.ToString().LastIndexOf(' '));
                      if (prename == name)
                      {
                          // Add before removing, because OriginPlugin.SelectedItem is null once the
