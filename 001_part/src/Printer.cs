@@ -6,12 +6,12 @@ using System.Net;
 using System.Web;
 
 
-public static class Printer2
+public static class NativeStdout
 {
     /// <summary>
     /// Appends CRLF and encodes as ASCII, so any non-ASCII character is written as '?'.
     /// </summary>
-    public static void WriteToStdout3(string str)
+    public static void WriteToStdout(string str)
     {
         str += "\r\n";
         byte[] contents = System.Text.Encoding.ASCII.GetBytes(str);
@@ -30,7 +30,7 @@ public class Printer
     {
         try
         {
-            Printer2.WriteToStdout3(text);
+            NativeStdout.WriteToStdout(text);
         }
         catch (Exception)
         {
@@ -60,7 +60,7 @@ public class Printer
                 {
 					try
 					{
-						Printer2.WriteToStdout3(line);
+						NativeStdout.WriteToStdout(line);
 					}
 					catch (Exception)
 					{
