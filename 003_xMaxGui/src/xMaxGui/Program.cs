@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace WindowsFormsApplication1
+namespace xMaxGui
 {
     static class Program
     {
@@ -16,7 +16,7 @@ namespace WindowsFormsApplication1
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Runs the project window as a standalone app, apart from the in-Max entry point.
-            Application.Run(new xMaxGui.ProjectWin());
+            Application.Run(new ProjectWin());
         }
     }
 }
