@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json;
 using xMaxGui;
 using Xunit;
 
@@ -196,7 +197,7 @@ public class FormsTests : IDisposable
     [Fact]
     public void SubmitFormPreselectsFormatAndSubmitsJobInsideMax()
     {
-        AnalyzerInfo.maxData = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(Example.TestMaxExample.Replace("room.png", "beauty.vrimg"));
+        AnalyzerInfo.maxData = JsonConvert.DeserializeObject<DataFormMax>(Example.TestMaxExample.Replace("room.png", "beauty.vrimg"));
         OnUi(() =>
         {
             FormBack form = new FormBack();
@@ -232,7 +233,7 @@ public class FormsTests : IDisposable
                 ProjectWin win = new ProjectWin();
                 win.Show();
                 Assert.True(MaxScriptOption.inMax);
-                AnalyzerInfo.maxData = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
+                AnalyzerInfo.maxData = JsonConvert.DeserializeObject<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
                 SubmitToClientInfo.subJobInfo.plugins = new List<PluginsItem>();
                 AnalyzerInfo.pluginsInfile.pluginsInFile.Add(new PluginsInFileItem { name = "Forest Pack", version = "6.1" });
                 FormBack form = new FormBack();
@@ -266,7 +267,7 @@ public class FormsTests : IDisposable
                 ProjectWin win = new ProjectWin();
                 win.Show();
                 SubmitToClientInfo.subJobInfo.softwareId = 1302;
-                AnalyzerInfo.pluginsInfile = JosnConvert.DeserializeJsonToObjectss<PluginsInFile>(Example.TestPluginExample);
+                AnalyzerInfo.pluginsInfile = JsonConvert.DeserializeObject<PluginsInFile>(Example.TestPluginExample);
                 AnalyzerInfo.pluginsInfile.pluginsInFile.Add(new PluginsInFileItem { name = "Phoenix FD", version = "4.0" });
                 xMaxGui.PluginForm.PluginForm form = new xMaxGui.PluginForm.PluginForm();
                 form.Show();

@@ -45,7 +45,7 @@ public class MaxScriptOptionTests : IDisposable
         DataFormMax data;
         try
         {
-            data = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
+            data = JsonConvert.DeserializeObject<DataFormMax>(MaxScriptOption.getMaxAnalyzerInfo());
         }
         finally
         {

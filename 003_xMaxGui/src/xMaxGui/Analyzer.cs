@@ -74,7 +74,7 @@ namespace xMaxGui
             {
                 string reciveInfo = MaxScriptOption.getMaxAnalyzerInfo();
 
-                AnalyzerInfo.maxData = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(reciveInfo);
+                AnalyzerInfo.maxData = JsonConvert.DeserializeObject<DataFormMax>(reciveInfo);
 
                     
                     if (AnalyzerInfo.useFilePlugin)  // user get plugins info form file
@@ -204,8 +204,8 @@ namespace xMaxGui
 
                 // Without the host application, fixed example data stands in for the scene and
                 // plugin results.
-                AnalyzerInfo.maxData = JosnConvert.DeserializeJsonToObjectss<DataFormMax>(Example.TestMaxExample);
-                AnalyzerInfo.pluginsInfile = JosnConvert.DeserializeJsonToObjectss<PluginsInFile>(Example.TestPluginExample);
+                AnalyzerInfo.maxData = JsonConvert.DeserializeObject<DataFormMax>(Example.TestMaxExample);
+                AnalyzerInfo.pluginsInfile = JsonConvert.DeserializeObject<PluginsInFile>(Example.TestPluginExample);
 
 
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Newtonsoft.Json;
 
 namespace xMaxGui
 {
@@ -38,13 +37,5 @@ namespace xMaxGui
         public string ext { get; set; }
         public Custom custom { get; set; } = new Custom();
         public List<PartsItem> parts { get; set; } = new List<PartsItem>();
-    }
-
-    public static class JosnConvert
-    {
-        public static T DeserializeJsonToObjectss<T>(string json)
-        {
-            return JsonConvert.DeserializeObject<T>(json);
-        }
     }
 }
