@@ -262,7 +262,7 @@ namespace xMaxGui
                                 foreach (var item in envSets.data.data)
                                 {
                                     //　判断是否是当前maX版本
-                                    if (item.softVersionName.ToString().ToLower() == softVersionName.ToLower())
+                                    if (item.softVersionName.ToLower() == softVersionName.ToLower())
                                     {
                                         // Display text is the version, two spaces, then each
                                         // plugin as name, space, version, two spaces; "3ds Max
@@ -339,7 +339,7 @@ namespace xMaxGui
                 {
                     foreach (var item in envSets.data.data)
                     {
-                        if (item.softVersionName.ToString().ToLower() == softVersionName.ToLower())
+                        if (item.softVersionName.ToLower() == softVersionName.ToLower())
                         {
                             indexEnvSets = indexEnvSets + 1;
                             if (indexEnvSets == index)
@@ -441,7 +441,7 @@ namespace xMaxGui
             this.Hide();
             int index = -1;
             List<PluginsItem> childs = new List<PluginsItem>();
-            string GpuType = "-1";
+            string softwareId = "-1";
             if (AnalyzerInfo.useFilePlugin)
             {
                 LogRecord.WriteInfo("try to use file Plugins.");
@@ -457,7 +457,7 @@ namespace xMaxGui
                 {
                     if (item2.key.ToLower() == softVersionName.ToLower())
                     {
-                        GpuType = item2.value.ToString();
+                        softwareId = item2.value.ToString();
                         break;
                     }
                 }
@@ -470,7 +470,7 @@ namespace xMaxGui
                 int gpuIndex = -1;
                 foreach (var item in envSets.data.data)
                 {
-                    if (item.softVersionName.ToString().ToLower() == softVersionName.ToLower() && ++gpuIndex == softwareCb.SelectedIndex)
+                    if (item.softVersionName.ToLower() == softVersionName.ToLower() && ++gpuIndex == softwareCb.SelectedIndex)
                     {
                         // The selected env set, counted among the matches as softwareCb lists
                         // them, sets gpu.
@@ -482,7 +482,7 @@ namespace xMaxGui
                 foreach (var item in envSets.data.data)
                 {
                     // 将当前maX版本的 Env 赋予 当前 Plugins vRay等
-                    if (item.softVersionName.ToString().ToLower() == softVersionName.ToLower())
+                    if (item.softVersionName.ToLower() == softVersionName.ToLower())
                     {
                         // index starts at -1 and counts only matching env sets, so it lines up
                         // with softwareCb, which was filled from the same matches in the same
@@ -490,7 +490,7 @@ namespace xMaxGui
                         index = index + 1;
                         if (softwareCb.SelectedIndex == index)
                         {
-                            GpuType = item.softVersionId;
+                            softwareId = item.softVersionId;
                             foreach (var item2 in item.child)
                             {
                                 PluginsItem c = new PluginsItem();
@@ -521,9 +521,9 @@ namespace xMaxGui
             SubmitToClientInfo.subJobInfo.plugins = childs;
             SubmitToClientInfo.subJobInfo.mode = 1;
             SubmitToClientInfo.subJobInfo.noResolve = 3;
-            // GpuType must hold integer text; when no software key matched it stays "-1" and
+            // softwareId must hold integer text; when no software key matched it stays "-1" and
             // softwareId becomes -1.
-            SubmitToClientInfo.subJobInfo.softwareId = int.Parse(GpuType);
+            SubmitToClientInfo.subJobInfo.softwareId = int.Parse(softwareId);
 
             Analyzer analyzer = new Analyzer();
             analyzer.ShowDialog(this);
@@ -563,7 +563,7 @@ namespace xMaxGui
             {
                 softVersionName = "3ds Max 2018";
                 MaxScriptOption.inMax = false;
-                LogRecord.WriteInfo("- MaxScriptOption - maxcatchversion:" + softVersionName + " " + ex?.ToString());
+                LogRecord.WriteInfo("- MaxScriptOption - maxcatchversion:" + softVersionName + " " + ex.ToString());
 
             }
             // check file save
