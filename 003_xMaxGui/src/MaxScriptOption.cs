@@ -24,8 +24,7 @@ public class MaxScriptOption
     /// </summary>
     /// <returns></returns>
     public static string getMaxFileName() {
-        string maxFileName = MaxscriptSDK.ExecuteStringMaxscriptQuery("maxfilename");
-        return maxFileName;
+        return MaxscriptSDK.ExecuteStringMaxscriptQuery("maxfilename");
     }
     /// <summary>
     /// save max file
@@ -36,17 +35,14 @@ public class MaxScriptOption
         // The @ verbatim string lets a Windows path keep single backslashes, but a double quote
         // inside the name would end the literal early.
         string script = "savemaxfile @\"" + maxFileName + "\" useNewFile:false;";
-        bool saveMaxFile = MaxscriptSDK.ExecuteBooleanMaxscriptQuery(script);
-        return saveMaxFile;
+        return MaxscriptSDK.ExecuteBooleanMaxscriptQuery(script);
     }
     /// <summary>
     /// get pluginsInfo
     /// </summary>
     /// <returns></returns>
     public static string getPluginsInFile() {
-        string maxScriptCommand = "getFilePluginsJson()";
-        string pluginsInfo = MaxscriptSDK.ExecuteStringMaxscriptQuery(maxScriptCommand);
-        return pluginsInfo;
+        return MaxscriptSDK.ExecuteStringMaxscriptQuery("getFilePluginsJson()");
     }
     /// <summary>
     /// get max version
@@ -72,8 +68,7 @@ public class MaxScriptOption
 	result;
 	);
 getMaxReleaseAsString();";
-        string version = MaxscriptSDK.ExecuteStringMaxscriptQuery(maxScriptCommand);
-        return version;
+        return MaxscriptSDK.ExecuteStringMaxscriptQuery(maxScriptCommand);
     }
     /// <summary>
     /// get max Analyzer max script

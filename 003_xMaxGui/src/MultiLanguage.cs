@@ -89,11 +89,10 @@ public class MultiLanguage
         if (item != null)
         {
             resources.ApplyResources(item, item.Name);
-            ToolStripMenuItem toolStriptItem = (ToolStripMenuItem)item;
-            if (toolStriptItem.DropDownItems.Count > 0)
+            if (item.DropDownItems.Count > 0)
             {
                 // As at the top level, a separator in a drop-down is skipped.
-                foreach (ToolStripItem item2 in toolStriptItem.DropDownItems)
+                foreach (ToolStripItem item2 in item.DropDownItems)
                 {
                     Loading(item2 as ToolStripMenuItem, resources);
                 }

@@ -135,7 +135,6 @@
              {
                  FileStream fs = File.Create(sFilePath);//创建错误信息txt
                  fs.Close();//关闭
-                 finfo = new FileInfo(sFilePath);
              }
              // The using block closes the file even when a write throws.
              using (StreamWriter writer = new StreamWriter(sFilePath, true))

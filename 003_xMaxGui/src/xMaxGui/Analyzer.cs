@@ -467,12 +467,10 @@ namespace xMaxGui
                                 LogRecord.WriteInfo("-  File Exeist:" + filepatch);
                                 AnalyzerInfo.maxData.files.Add(filepatch);//add submit files to finded patch
 
-                                string tempen = item.en;
-                                string tempcn = item.cn;
                                 // Replace drops every occurrence of the path, not just its own
                                 // line.
-                                item.en = tempen.Replace(filepatch, "");
-                                item.cn = tempcn.Replace(filepatch, "");
+                                item.en = item.en.Replace(filepatch, "");
+                                item.cn = item.cn.Replace(filepatch, "");
 
                             }
                         }

@@ -647,9 +647,8 @@ namespace xMaxGui
         {
             // Expands the frames text into a list, then derives the priority-frame string from it.
             // Both steps live in ProcessMaxData.
-            ArrayList tt = ProcessMaxData.caculateFrames(framesText);
-            String str2 = ProcessMaxData.caculateKeyFrames(tt);
-            return str2;
+            ArrayList frameNumbers = ProcessMaxData.caculateFrames(framesText);
+            return ProcessMaxData.caculateKeyFrames(frameNumbers);
         }
         
         // 优先帧的输入错误处理（不允许输入字符串）
@@ -935,7 +934,7 @@ namespace xMaxGui
                 SubmitToClientInfo.subJobInfo.modelParameters = parts;
                 // Custom is recreated on each submit so GI settings from an earlier attempt are
                 // not carried into this job.
-                SubmitToClientInfo.subJobInfo.custom = new Custom(); ;
+                SubmitToClientInfo.subJobInfo.custom = new Custom();
                 if (VRPlane.Visible == true)
                 {
                     SubmitToClientInfo.subJobInfo.custom.giMode = VRGiSettingCB.SelectedIndex;
@@ -1050,8 +1049,7 @@ namespace xMaxGui
                 }
 
                 // 从xneo获取软件对应的插件信息
-                PluginInfos pluginInfos = new PluginInfos();
-                pluginInfos = xMaxGui.TalvozoAPI.GetTALVOZOPluginInfos(SubmitToClientInfo.subJobInfo.softwareId);
+                PluginInfos pluginInfos = xMaxGui.TalvozoAPI.GetTALVOZOPluginInfos(SubmitToClientInfo.subJobInfo.softwareId);
 
 
 

@@ -87,8 +87,6 @@ namespace xMaxGui.PluginForm
         }
 
         private void submitResultToSubmitForm() {
-            PluginFormTALVOZO formxneo = new PluginFormTALVOZO();
-
             List<PluginsInFileItem> pluginsInFile = new List<PluginsInFileItem>();
             foreach (var item in selectedPlugin.Items){
                 // Each entry is "name version" split on its last space, e.g. "Forest Pack 6.1" gives
