@@ -552,7 +552,7 @@ namespace xMaxGui
                 if (i > maxPix)
                 {
                     e.Cancel = false;
-                    GlobalWidthEditBox.Text = "32768";
+                    GlobalWidthEditBox.Text = maxPix.ToString();
                 }
                 else
                 {
@@ -757,7 +757,7 @@ namespace xMaxGui
                 if (i > maxPix)
                 {
                     e.Cancel = false;
-                    GlobalHightEditBox.Text = "32768";
+                    GlobalHightEditBox.Text = maxPix.ToString();
                 }
                 else
                 {
