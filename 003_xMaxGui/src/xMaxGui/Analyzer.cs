@@ -276,17 +276,17 @@ namespace xMaxGui
         public ArrayList getIndexArray(string inputStr, string findStr)
         {
             ArrayList arrayList = new ArrayList();
-            int num;
+            int found;
             // Matches do not overlap: the search resumes at the end of each match. For example,
             // "aaaa" searched for "aa" gives 0 and 2.
-            for (int i = 0; i < inputStr.Length; i = num + findStr.Length)
+            for (int i = 0; i < inputStr.Length; i = found + findStr.Length)
             {
-                num = inputStr.IndexOf(findStr, i);
-                if (num < 0)
+                found = inputStr.IndexOf(findStr, i);
+                if (found < 0)
                 {
                     break;
                 }
-                arrayList.Add(num);
+                arrayList.Add(found);
             }
             return arrayList;
         }
