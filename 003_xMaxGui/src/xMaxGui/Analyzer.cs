@@ -319,13 +319,13 @@ namespace xMaxGui
                 if (status == 2)
                 {
                     string str = MultiLanguage.GetString("analyzerError", MultiLanguage.DefaultLanguage);
-                    this.changeColor(str.ToString(), Color.Red);
+                    this.changeColor(str, Color.Red);
                 }
             }
             else
             {
                 string str = MultiLanguage.GetString("analyzerWarring", MultiLanguage.DefaultLanguage);
-                this.changeColor(str.ToString(), Color.DarkOrange);
+                this.changeColor(str, Color.DarkOrange);
             }
         }
 

@@ -148,7 +148,7 @@ namespace xMaxGui
             {
                 // giMode is used directly as the list index, so it must be below the item count of
                 // 8.
-                VRGiSettingCB.SelectedIndex = int.Parse(mode.ToString());
+                VRGiSettingCB.SelectedIndex = mode.Value;
             }
 
             VRGIRate1.KeyPress += new KeyPressEventHandler(GlobalReslutionEditBox_KeyPress);
@@ -258,7 +258,7 @@ namespace xMaxGui
         /// <param name="e"></param>
         private void onTextBoxFileNameValidating(object sender, CancelEventArgs e)
         {
-            string s = TextBoxFileName.Text.ToString();
+            string s = TextBoxFileName.Text;
             if (s == "")
             {
                 // An empty name is turned back into the placeholder, which submit refuses.
@@ -359,15 +359,15 @@ namespace xMaxGui
                 Regex reg3 = new Regex(@"^\d+?(,\d+)+-\d+$");
                 Regex reg4 = new Regex(@"^\d+-?\d+:0*[1-9]\d*$");
                 Regex reg5 = new Regex(@"^\d+$");
-                if (reg1.IsMatch(str.ToString(), 0))
+                if (reg1.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg2.IsMatch(str.ToString(), 0))
+                else if (reg2.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg3.IsMatch(str.ToString(), 0))
+                else if (reg3.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg4.IsMatch(str.ToString(), 0))
+                else if (reg4.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg5.IsMatch(str.ToString(), 0))
+                else if (reg5.IsMatch(str, 0))
                     e.Cancel = false;
                 else
                 {
@@ -409,13 +409,13 @@ namespace xMaxGui
                 Regex reg2 = new Regex(@"^\d+?(,\d+)+$");
                 Regex reg3 = new Regex(@"^\d+?(,\d+)+-\d+$");
                 Regex reg5 = new Regex(@"^\d+$");
-                if (reg1.IsMatch(str.ToString(), 0))
+                if (reg1.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg2.IsMatch(str.ToString(), 0))
+                else if (reg2.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg3.IsMatch(str.ToString(), 0))
+                else if (reg3.IsMatch(str, 0))
                     e.Cancel = false;
-                else if (reg5.IsMatch(str.ToString(), 0))
+                else if (reg5.IsMatch(str, 0))
                     e.Cancel = false;
                 else
                 {
@@ -432,8 +432,8 @@ namespace xMaxGui
         {
             // The handler takes plain EventArgs, so it dispatches on the grid's current cell
             // rather than on the cell that raised the event.
-            int i = CCWin.SkinClass.Conversion.ToInt32(this.MainGridView.CurrentCell.ColumnIndex);
-            int j = CCWin.SkinClass.Conversion.ToInt32(this.MainGridView.CurrentCell.RowIndex);
+            int i = this.MainGridView.CurrentCell.ColumnIndex;
+            int j = this.MainGridView.CurrentCell.RowIndex;
             // Column 4 is the ratio checkbox. Ticking it stores width/height in that cell's Tag,
             // for example 2000x1000 gives 2, and this locks the aspect for later edits. Height 0
             // makes the division throw.
@@ -535,7 +535,7 @@ namespace xMaxGui
         {
             // Empty or zero becomes "1", and values above maxPix become the maximum. Cancel is
             // always false, so focus is never held.
-            string s = GlobalWidthEditBox.Text.ToString();
+            string s = GlobalWidthEditBox.Text;
             if (s == "")
             {
                 e.Cancel = false;
@@ -590,21 +590,21 @@ namespace xMaxGui
         // 透传帧数输入框校验帧数输入
         private void GlobalFrameEditBox_Validating(object sender, CancelEventArgs e)
         {
-            string str = this.GlobalFrames.Text.ToString();
+            string str = this.GlobalFrames.Text;
             Regex reg1 = new Regex(@"^\d+-?\d+$");
             Regex reg2 = new Regex(@"^\d+?(,\d+)+$");
             Regex reg3 = new Regex(@"^\d+?(,\d+)+-\d+$");
             Regex reg4 = new Regex(@"^\d+-?\d+:0*[1-9]\d*$");
             Regex reg5 = new Regex(@"^\d+$");
-            if (reg1.IsMatch(str.ToString(), 0))
+            if (reg1.IsMatch(str, 0))
                 e.Cancel = false;
-            else if (reg2.IsMatch(str.ToString(), 0))
+            else if (reg2.IsMatch(str, 0))
                 e.Cancel = false;
-            else if (reg3.IsMatch(str.ToString(), 0))
+            else if (reg3.IsMatch(str, 0))
                 e.Cancel = false;
-            else if (reg4.IsMatch(str.ToString(), 0))
+            else if (reg4.IsMatch(str, 0))
                 e.Cancel = false;
-            else if (reg5.IsMatch(str.ToString(), 0))
+            else if (reg5.IsMatch(str, 0))
                 e.Cancel = false;
             else
             {
@@ -740,7 +740,7 @@ namespace xMaxGui
         private void GlobalHeightTextBox_Validating(object sender, CancelEventArgs e)
         {
             // 应用此前透传高度函数
-            string s = GlobalHightEditBox.Text.ToString();
+            string s = GlobalHightEditBox.Text;
             if (s == "")
             {
                 e.Cancel = false;
@@ -901,10 +901,10 @@ namespace xMaxGui
             int a;
             // The GI step must be an integer of at least 1. Otherwise it is set to 1 and focus
             // stays in the box.
-            if (!int.TryParse(GIStepFrame.Text.ToString(), out a) || a < 1)
+            if (!int.TryParse(GIStepFrame.Text, out a) || a < 1)
             {
                 e.Cancel = true;
-                GIStepFrame.Text = 1.ToString();
+                GIStepFrame.Text = "1";
             }
         }
 
@@ -1003,9 +1003,9 @@ namespace xMaxGui
                             decimal ratio = (decimal)int.Parse(VRGIRate1.Text) / (decimal)int.Parse(VRGIRate2.Text);
                             photonParam.width = (int)Math.Ceiling((decimal)part.width * ratio);
                             photonParam.height = (int)Math.Ceiling((decimal)part.height * ratio);
-                            photonParam.step = int.Parse(GIStepFrame.Text.ToString());
+                            photonParam.step = int.Parse(GIStepFrame.Text);
                             //帧偏移
-                            SubmitToClientInfo.subJobInfo.custom.front_photonDeltaFrame = int.Parse(GIStepFrame.Text.ToString());
+                            SubmitToClientInfo.subJobInfo.custom.front_photonDeltaFrame = int.Parse(GIStepFrame.Text);
                             photonParam.mode = VRGiSettingCB.SelectedIndex;
                             part.photonParam = photonParam;
                             SubmitToClientInfo.subJobInfo.custom.front_photonRatioA = int.Parse(VRGIRate1.Text);
@@ -1163,7 +1163,7 @@ namespace xMaxGui
                 }
                 // Groups[0] is the whole match. It always matches here, because fileName either
                 // matched above or just had "-xbackup1" appended.
-                string waitEdit = rebackup.Match(fileName).Groups[0].Value.ToString(); // have to match
+                string waitEdit = rebackup.Match(fileName).Groups[0].Value; // have to match
 
 
                 Regex recount = new Regex("\\d+");
