@@ -466,19 +466,6 @@ namespace xMaxGui
             {
                 LogRecord.WriteInfo("try to use client Plugins.");
                 AnalyzerInfo.useFilePlugin = false;
-                // 获取gpu type
-                int gpuIndex = -1;
-                foreach (var item in envSets.data.data)
-                {
-                    if (item.softVersionName.ToLower() == softVersionName.ToLower() && ++gpuIndex == softwareCb.SelectedIndex)
-                    {
-                        // The selected env set, counted among the matches as softwareCb lists
-                        // them, sets gpu.
-                        SubmitToClientInfo.subJobInfo.gpu = item.gpu;
-                    }
-
-                }
-
                 foreach (var item in envSets.data.data)
                 {
                     // 将当前maX版本的 Env 赋予 当前 Plugins vRay等
@@ -490,6 +477,8 @@ namespace xMaxGui
                         index = index + 1;
                         if (softwareCb.SelectedIndex == index)
                         {
+                            // 获取gpu type
+                            SubmitToClientInfo.subJobInfo.gpu = item.gpu;
                             softwareId = item.softVersionId;
                             foreach (var item2 in item.child)
                             {
